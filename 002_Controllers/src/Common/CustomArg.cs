@@ -1,0 +1,12 @@
+using System;
+
+namespace IxriLin.Common {
+	public class CustomdArg : EventArgs {
+		public string Ticket { get; set; }
+
+		public CustomdArg(string ticket) {
+			Ticket = ticket;
+		}
+	}
+
+}
