@@ -110,6 +110,11 @@ namespace CustomExcel2010Installer
             }
         }
 
+        internal String GetLanguage()
+        {
+            return System.Globalization.CultureInfo.CurrentUICulture.TwoLetterISOLanguageName;
+        }
+
         internal String GetOSVersion()
         {
             String osVersion = "Unknown";
