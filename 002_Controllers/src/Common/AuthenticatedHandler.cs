@@ -1,0 +1,3 @@
+namespace IxriLin.Common {
+	public delegate void AuthenticatedHandler(object sender, CustomdArg e);
+}

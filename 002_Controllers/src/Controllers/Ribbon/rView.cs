@@ -1,0 +1,9 @@
+namespace IxriLin.Ribbon
+{
+    public interface rView : IxriLin.MVC.View
+    {
+        void LogOutClicked();
+
+        void AuthenticatedClicked();
+    }
+}

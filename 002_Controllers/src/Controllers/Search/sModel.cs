@@ -1,0 +1,11 @@
+using LorbetiaAPI;
+
+namespace IxriLin.Logic {
+	public interface sModel : IxriLin.MVC.Model {
+		string Query { get; set; }
+
+		int Index { get; set; }
+
+		SearchResult Search { get; set; }
+	}
+}

@@ -1,0 +1,9 @@
+namespace IxriLin.MVC
+{
+    public interface Controller
+    {
+        Model Model { get; set; }
+
+        View View { get; set; }
+    }
+}

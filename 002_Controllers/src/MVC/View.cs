@@ -1,0 +1,7 @@
+namespace IxriLin.MVC
+{
+    public interface View
+    {
+        void UpdateView(Model model);
+    }
+}
