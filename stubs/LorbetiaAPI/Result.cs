@@ -11,7 +11,7 @@ namespace LorbetiaAPI
 
 		public Result(object value)
 		{
-			if (value is string || !(value is ICollection))
+			if (!(value is ICollection))
 			{
 				this.text = value == null ? string.Empty : value.ToString();
 				return;

@@ -50,9 +50,11 @@ namespace IxriLin.Search {
 			int rows = 1;
 			if (result.IsArray) {
 				rows = result.AsArray.Count;
-				for (int r = 0; r < rows; r++)
-					for (int c = 0; c < (result.AsArray[r] as System.Collections.ArrayList).Count; c++)
-						cell.get_Offset(r, c).Value2 = (result.AsArray[r] as System.Collections.ArrayList)[c].ToString();
+				for (int r = 0; r < rows; r++) {
+					System.Collections.ArrayList row = result.AsArray[r] as System.Collections.ArrayList;
+					for (int c = 0; c < row.Count; c++)
+						cell.get_Offset(r, c).Value2 = row[c].ToString();
+				}
 			} else
 				cell.Value2 = result.AsString;
 			cell.get_Offset(rows, 0).Value2 = source;
