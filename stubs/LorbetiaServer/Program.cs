@@ -1,5 +1,5 @@
 // Stand-in for the Lorbetia service and sites, which cannot be reached from here:
-// starts the Server on the port given (default 8089) until Enter is pressed.
+// starts the Server on the port given (default 8089) until it is ended (Ctrl+C or kill).
 using System;
 using System.Threading;
 
@@ -12,10 +12,8 @@ namespace LorbetiaServer
 			int port = args.Length > 0 ? int.Parse(args[0]) : 8089;
 			Server server = new Server(port);
 			server.Start();
-			Console.WriteLine("Lorbetia stand-in server on 127.0.0.1:" + port + "; set it as the proxy of the add-in.");
-			if (Console.In.ReadLine() == null)
-				Thread.Sleep(Timeout.Infinite);
-			server.Stop();
+			Console.WriteLine("Lorbetia stand-in server on 127.0.0.1:" + port + "; set it as the proxy of the add-in; Ctrl+C or kill ends it.");
+			Thread.Sleep(Timeout.Infinite);
 		}
 	}
 }

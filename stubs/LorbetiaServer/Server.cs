@@ -39,11 +39,6 @@ namespace LorbetiaServer
 			new Thread(Listen) { IsBackground = true }.Start();
 		}
 
-		public void Stop()
-		{
-			this.listener.Close();
-		}
-
 		private void Listen()
 		{
 			while (this.listener.IsListening)
