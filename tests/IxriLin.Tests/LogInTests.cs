@@ -89,6 +89,30 @@ namespace IxriLin.Tests
 
                 Assert.Equal("Invalid ticket: please log in again.", host.Ribbon.labelAuthenticated.Label);
                 Assert.False(host.Ribbon.buttonSearch.Enabled);
+                // Log-in and proxy settings can be used again
+                Assert.True(host.Ribbon.buttonAuthenticate.Enabled);
+                Assert.True(host.Ribbon.toggleButtonProxy.Enabled);
+                Assert.True(host.Ribbon.buttonSave.Enabled);
+            }
+        }
+
+        [Fact]
+        public void UnreachableNewsDoNotStopTheLogIn()
+        {
+            string feed = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "data", "www", "blog.dataportal.example", "rss.xml");
+            File.Move(feed, feed + ".moved");
+            try
+            {
+                using (AddInHost host = new AddInHost().Start())
+                {
+                    host.LogIn("demo", "lorbetia", false);
+                    Assert.Equal("Hello, demo!", host.Ribbon.labelAuthenticated.Label);
+                    Assert.Equal("", host.Ribbon.buttonLorbetiaNews1.Description);
+                }
+            }
+            finally
+            {
+                File.Move(feed + ".moved", feed);
             }
         }
 

@@ -72,7 +72,7 @@ namespace IxriLin.Tests
 
                 host.Ribbon.editBoxPort.Text = AddInHost.Port.ToString();
                 host.Ribbon.editBoxUser.Text = "proxyuser";
-                host.Ribbon.editBoxPass.Text = "secret";
+                host.Ribbon.editBoxPass.Text = "se\"cr\\et";
                 AddInHost.Click(host.Ribbon.buttonSave);
 
                 string config = host.ReadFile("lorbetia.conf");
@@ -83,15 +83,21 @@ namespace IxriLin.Tests
                 WebProxy proxy = (WebProxy)Lorbetia.Proxy;
                 Assert.Equal(AddInHost.Port, proxy.Address.Port);
                 Assert.Equal("proxyuser", ((NetworkCredential)proxy.Credentials).UserName);
+                Assert.Equal("se\"cr\\et", ((NetworkCredential)proxy.Credentials).Password);
 
-                // An empty host saves no proxy
+                // An empty host, or a port that is no number, saves no proxy
                 host.Ribbon.editBoxHost.Text = "";
+                host.Ribbon.editBoxPort.Text = "80a";
                 AddInHost.Click(host.Ribbon.buttonSave);
                 Assert.Contains("\"noProxy\":true", host.ReadFile("lorbetia.conf"));
+                Assert.Contains("\"proxyPort\":0", host.ReadFile("lorbetia.conf"));
                 Assert.Null(Lorbetia.Proxy);
 
                 AddInHost.Click(host.Ribbon.toggleButtonProxy);
                 Assert.False(host.Ribbon.boxProxy.Visible);
+                AddInHost.Click(host.Ribbon.buttonSave);
+                Assert.Contains("\"noProxy\":true", host.ReadFile("lorbetia.conf"));
+                Assert.Contains("\"proxyAuth\":false", host.ReadFile("lorbetia.conf"));
             }
         }
 

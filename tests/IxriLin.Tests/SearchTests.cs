@@ -43,9 +43,14 @@ namespace IxriLin.Tests
                 TextBox parameter = AddInHost.Find<TextBox>(window, "textBoxParam1");
                 Assert.Equal("Valparaíso", parameter.Text);
                 Assert.False(AddInHost.Find<TextBox>(window, "textBoxParam2").Enabled);
-                parameter.Text = "Biobío";
+                parameter.Text = "Atacama";
                 AddInHost.Enter(parameter);
                 DataGridView grid = AddInHost.Find<DataGridView>(window, "dataGridPreview");
+                Assert.Equal(0, grid.RowCount);
+
+                AddInHost.Click(preview);
+                parameter.Text = "Biobío";
+                AddInHost.Enter(parameter);
                 Assert.Equal(1, grid.RowCount);
                 Assert.Equal("Concepción", grid[1, 0].Value);
 
@@ -65,6 +70,7 @@ namespace IxriLin.Tests
             using (AddInHost host = new AddInHost().Start())
             {
                 SearchView window = Open(host, "exchange");
+                Assert.Equal(" ...", AddInHost.Find<Label>(window, "labelSubtitle1").Text);
                 AddInHost.Find<RadioButton>(window, "radioButtonSelect0").Checked = true;
                 Assert.True(AddInHost.Find<Button>(window, "buttonInsert").Enabled);
 
@@ -97,6 +103,16 @@ namespace IxriLin.Tests
                 Assert.Equal(Lorbetia.ErrorMsg, info.Text);
                 Assert.NotEqual("", info.Text);
                 Assert.Empty(window.Controls.Find("radioButtonSelect0", true));
+
+                // The same for a preview
+                Lorbetia.Proxy = new WebProxy("127.0.0.1", AddInHost.Port);
+                AddInHost.Click(AddInHost.Find<Button>(window, "buttonSearch"));
+                AddInHost.Find<RadioButton>(window, "radioButtonSelect0").Checked = true;
+                Lorbetia.Proxy = new WebProxy("127.0.0.1", AddInHost.ClosedPort);
+                AddInHost.Click(AddInHost.Find<Button>(window, "buttonPreview"));
+                Assert.True(info.Visible);
+                Assert.Equal(Color.Red, info.ForeColor);
+                Assert.Equal(Lorbetia.ErrorMsg, info.Text);
             }
         }
     }

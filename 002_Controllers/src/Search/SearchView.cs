@@ -238,7 +238,7 @@ namespace IxriLin.Search {
 			if (width > maxWidth) {
 				int exceeded = width - maxWidth;
 				int charactersToDelete = (int) (exceeded / labelSubtitle.Font.GetHeight());
-				labelSubtitle.Text = labelSubtitle.Text.Substring(0, labelSubtitle.Text.Length - charactersToDelete) + " ...";
+				labelSubtitle.Text = labelSubtitle.Text.Substring(0, Math.Max(0, labelSubtitle.Text.Length - charactersToDelete)) + " ...";
 			}
 			#endregion
 			#region RadioButtonSelect
@@ -299,7 +299,7 @@ namespace IxriLin.Search {
 				dataGridPreview.RowCount = 1;
 				dataGridPreview[0, 0].Value = r.Result.AsString;
 			} else {
-				dataGridPreview.ColumnCount = (r.Result.AsArray[0] as ArrayList).Count;
+				dataGridPreview.ColumnCount = r.Result.AsArray.Count > 0 ? (r.Result.AsArray[0] as ArrayList).Count : 0;
 				dataGridPreview.RowCount = r.Result.AsArray.Count;
 				for (int kl = 0; kl < dataGridPreview.ColumnCount; kl++) {
 					for (int kc = 0; kc < dataGridPreview.RowCount; kc++) {
@@ -314,6 +314,8 @@ namespace IxriLin.Search {
 			labelInfo.Visible = false;
 			Cursor.Current = Cursors.Default;
 			buttonInsert.Enabled = true;
+			if (Lorbetia.Error)
+				OnError();
 		}
 		#endregion
 

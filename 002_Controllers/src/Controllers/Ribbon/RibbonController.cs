@@ -5,6 +5,7 @@ using IxriLin.LogIn;
 using IxriLin.Search;
 using IxriLin.Common;
 using System.Xml;
+using System.Web.Script.Serialization;
 
 namespace IxriLin.Ribbon
 {
@@ -58,6 +59,8 @@ namespace IxriLin.Ribbon
         public void ButtonSaveClicked()
         {
             string proxyStr;
+            int port;
+            JavaScriptSerializer json = new JavaScriptSerializer();
 
             string noProxy = "true";
             string proxyAuth = "false";
@@ -77,22 +80,23 @@ namespace IxriLin.Ribbon
             }
             else
             {
-                noProxy = "false";
+                noProxy = "true";
                 this.model.Host = "";
                 this.model.Port = "0";
-                proxyAuth = "true";
+                proxyAuth = "false";
                 this.model.User = "";
                 this.model.Pass = ""; 
             }
 
+            int.TryParse(this.model.Port, out port);
             proxyStr = "{\"network\": " + 
                             "{\"noProxy\":" + noProxy +
-                            ", \"proxyHost\": \"" + this.model.Host + "\"" + 
-                            ", \"proxyPort\": " + this.model.Port +
+                            ", \"proxyHost\": " + json.Serialize(this.model.Host) + 
+                            ", \"proxyPort\": " + port +
                             ", \"proxyType\": \"HTTP\"" + 
                             ", \"proxyAuth\": " + proxyAuth + 
-                            ", \"proxyUsername\": \"" + this.model.User + "\"" + 
-                            ", \"proxyPassword\": \"" + this.model.Pass  + "\"" + 
+                            ", \"proxyUsername\": " + json.Serialize(this.model.User) + 
+                            ", \"proxyPassword\": " + json.Serialize(this.model.Pass) + 
                         "}}";
 
             Utils.WriteProxy(proxyStr);
@@ -138,6 +142,8 @@ namespace IxriLin.Ribbon
             string dataQueryUrl = "http://blog.dataportal.example/rss.xml";
 
             String response = Lorbetia.GetHtml(dataQueryUrl);
+            if (Lorbetia.Error)
+                return ("|");
 
             XmlDocument rss = new XmlDocument();
             rss.LoadXml(response);

@@ -170,6 +170,9 @@ namespace IxriLin.Ribbon
                     if (LorbetiaAPI.Lorbetia.Error)
                     {
                         labelAuthenticated.Label = LorbetiaAPI.Lorbetia.ErrorMsg;
+                        buttonAuthenticate.Enabled = true;
+                        toggleButtonProxy.Enabled = true;
+                        buttonSave.Enabled = true;
                         return;
                     }
 
