@@ -76,7 +76,8 @@ namespace CustomExcel2010Installer
             try{
 
                 path = Environment.GetEnvironmentVariable("AO_HOME", EnvironmentVariableTarget.Machine);
-                path_registry = path.Replace("/", "\\");
+                //the Path entry is where Lorbetia Analyzer Office was installed, as on install
+                path_registry = Registry.LocalMachine.OpenSubKey("Software\\Lorbetia", false).GetValue("AO_HOME", "").ToString();
 			
                 //Remove Lorbetia Path
                 string oldPath;
