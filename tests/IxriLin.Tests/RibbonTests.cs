@@ -85,7 +85,7 @@ namespace IxriLin.Tests
                 Assert.Equal("proxyuser", ((NetworkCredential)proxy.Credentials).UserName);
                 Assert.Equal("se\"cr\\et", ((NetworkCredential)proxy.Credentials).Password);
 
-                // An empty host, or a port that is no number, saves no proxy
+                // An empty host saves no proxy; a port that is no number is saved as 0
                 host.Ribbon.editBoxHost.Text = "";
                 host.Ribbon.editBoxPort.Text = "80a";
                 AddInHost.Click(host.Ribbon.buttonSave);

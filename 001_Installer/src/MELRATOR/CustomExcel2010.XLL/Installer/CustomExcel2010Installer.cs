@@ -70,12 +70,11 @@ namespace CustomExcel2010Installer
         public override void Uninstall(IDictionary savedState)
         {
             base.Uninstall(savedState);
-            string path, path_registry;
+            string path_registry;
             string XLLFile = "EXCEL2010ADDIN.XLL";
 		
             try{
 
-                path = Environment.GetEnvironmentVariable("AO_HOME", EnvironmentVariableTarget.Machine);
                 //the Path entry is where Lorbetia Analyzer Office was installed, as on install
                 path_registry = Registry.LocalMachine.OpenSubKey("Software\\Lorbetia", false).GetValue("AO_HOME", "").ToString();
 			
