@@ -1,3 +1,3 @@
 namespace IxriLin.Common {
-	public delegate void AuthenticatedHandler(object sender, CustomdArg e);
+	public delegate void AuthenticatedHandler(object sender, CustomArg e);
 }

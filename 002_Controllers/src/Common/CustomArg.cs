@@ -1,10 +1,10 @@
 using System;
 
 namespace IxriLin.Common {
-	public class CustomdArg : EventArgs {
+	public class CustomArg : EventArgs {
 		public string Ticket { get; set; }
 
-		public CustomdArg(string ticket) {
+		public CustomArg(string ticket) {
 			Ticket = ticket;
 		}
 	}

@@ -27,7 +27,7 @@ namespace IxriLin.LogIn
             UpdateView(this.model);
         }
 
-        protected virtual void OnAuthenticatedEvent(CustomdArg e)
+        protected virtual void OnAuthenticatedEvent(CustomArg e)
         {
             AuthenticatedEvent(this, e);
         }
@@ -87,7 +87,7 @@ namespace IxriLin.LogIn
             {
                 this.labelError.Text = string.Empty;
                 this.Size = new System.Drawing.Size(210, 142);
-                OnAuthenticatedEvent(new CustomdArg(this.model.Ticket));
+                OnAuthenticatedEvent(new CustomArg(this.model.Ticket));
                 return;
             }
 

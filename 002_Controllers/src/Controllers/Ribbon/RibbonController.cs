@@ -125,7 +125,7 @@ namespace IxriLin.Ribbon
 
         public void AuthenticatedFromFile(string ticket)
         {
-            this.user_AuthenticatedEvent(null, new CustomdArg(ticket));
+            this.user_AuthenticatedEvent(null, new CustomArg(ticket));
         }
 
         public void ReadProxyConfig()
@@ -180,7 +180,7 @@ namespace IxriLin.Ribbon
             return (row0_uf_usd + "|" + row0_uf_eur + "|" + row1_ivp_uf + "|" + row1_ivp_uf_var_prev);
         }
 
-        void user_AuthenticatedEvent(Object sender, CustomdArg e)
+        void user_AuthenticatedEvent(Object sender, CustomArg e)
         {
             this.model.Ticket = e.Ticket;
 
