@@ -301,9 +301,9 @@ namespace IxriLin.Search {
 			} else {
 				dataGridPreview.ColumnCount = r.Result.AsArray.Count > 0 ? (r.Result.AsArray[0] as ArrayList).Count : 0;
 				dataGridPreview.RowCount = r.Result.AsArray.Count;
-				for (int kl = 0; kl < dataGridPreview.ColumnCount; kl++) {
-					for (int kc = 0; kc < dataGridPreview.RowCount; kc++) {
-						dataGridPreview[kl, kc].Value = (r.Result.AsArray[kc] as ArrayList)[kl].ToString();
+				for (int column = 0; column < dataGridPreview.ColumnCount; column++) {
+					for (int row = 0; row < dataGridPreview.RowCount; row++) {
+						dataGridPreview[column, row].Value = (r.Result.AsArray[row] as ArrayList)[column].ToString();
 					}
 				}
 			}

@@ -166,18 +166,18 @@ namespace IxriLin.Ribbon
             if (Lorbetia.Error || !result.IsArray)
                 return (string.Empty);
 
-            string row0_uf_usd = (result.AsArray[1] as System.Collections.ArrayList)[3].ToString();
-            string row0_uf_eur = (result.AsArray[0] as System.Collections.ArrayList)[3].ToString();
-            string row1_ivp_uf = (result.AsArray[1] as System.Collections.ArrayList)[1].ToString();
-            string row1_ivp_uf_var_prev = (result.AsArray[2] as System.Collections.ArrayList)[3].ToString();
+            string uf = (result.AsArray[1] as System.Collections.ArrayList)[3].ToString();
+            string dolar = (result.AsArray[0] as System.Collections.ArrayList)[3].ToString();
+            string euro = (result.AsArray[1] as System.Collections.ArrayList)[1].ToString();
+            string ipc = (result.AsArray[2] as System.Collections.ArrayList)[3].ToString();
 
-            row0_uf_usd = row0_uf_usd.Replace("$", "").Replace(" ", "");
-            row0_uf_eur = row0_uf_eur.Replace("$", "").Replace(" ", "");
-            row1_ivp_uf = row1_ivp_uf.Replace("$", "").Replace(" ", "");
-            row1_ivp_uf_var_prev = row1_ivp_uf_var_prev.Replace("$", "").Replace(" ", "");
+            uf = uf.Replace("$", "").Replace(" ", "");
+            dolar = dolar.Replace("$", "").Replace(" ", "");
+            euro = euro.Replace("$", "").Replace(" ", "");
+            ipc = ipc.Replace("$", "").Replace(" ", "");
 
 
-            return (row0_uf_usd + "|" + row0_uf_eur + "|" + row1_ivp_uf + "|" + row1_ivp_uf_var_prev);
+            return (uf + "|" + dolar + "|" + euro + "|" + ipc);
         }
 
         void user_AuthenticatedEvent(Object sender, CustomArg e)
