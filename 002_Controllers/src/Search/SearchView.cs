@@ -6,7 +6,6 @@ using IxriLin.MVC;
 using IxriLin.Common;
 using IxriLin.Logic;
 using IxriLin.Gui;
-using IxriLin;
 using LorbetiaAPI;
 using System.Collections;
 
@@ -44,7 +43,7 @@ namespace IxriLin.Search {
 		public void UpdateView(MVC.Model model) {
 			sModel m = model as sModel;
 			labelInfo.Visible = false;
-			buttonPreview.Enabled = !(m.Index == -1);
+			buttonPreview.Enabled = m.Index != -1;
 			buttonSearch.Enabled = m.Query != string.Empty;
 			if (m.Index != -1)
 				buttonInsert.Enabled = m.Search.Result[m.Index].Parameters.Count == 0;
@@ -162,12 +161,12 @@ namespace IxriLin.Search {
 			textBoxParam4.Text = p > 3 ? model.Search.Result[model.Index].Parameters[3].ToString() : "";
 			textBoxParam5.Text = p > 4 ? model.Search.Result[model.Index].Parameters[4].ToString() : "";
 			textBoxParam6.Text = p > 5 ? model.Search.Result[model.Index].Parameters[5].ToString() : "";
-			textBoxParam1.Enabled = p > 0 ? true : false;
-			textBoxParam2.Enabled = p > 1 ? true : false;
-			textBoxParam3.Enabled = p > 2 ? true : false;
-			textBoxParam4.Enabled = p > 3 ? true : false;
-			textBoxParam5.Enabled = p > 4 ? true : false;
-			textBoxParam6.Enabled = p > 5 ? true : false;
+			textBoxParam1.Enabled = p > 0;
+			textBoxParam2.Enabled = p > 1;
+			textBoxParam3.Enabled = p > 2;
+			textBoxParam4.Enabled = p > 3;
+			textBoxParam5.Enabled = p > 4;
+			textBoxParam6.Enabled = p > 5;
 			textBoxParam1.Focus();			
 		}
 

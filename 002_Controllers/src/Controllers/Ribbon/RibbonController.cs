@@ -100,10 +100,7 @@ namespace IxriLin.Ribbon
                         "}}";
 
             Utils.WriteProxy(proxyStr);
-            Lorbetia.Proxy = IxriLin.Common.Utils.InitProxy();
-            
-            return;
-
+            Lorbetia.Proxy = Utils.InitProxy();
         }
 
         public void HostChanged(string host)
